@@ -4,8 +4,6 @@ using System.Net.NetworkInformation;
 using System.IO;
 using BepInEx;
 using HarmonyLib;
-using BepInEx.Bootstrap;
-using MeatKit;
 using FistVR;
 using UnityEngine.UI;
 using UnityEngine;
@@ -33,6 +31,7 @@ namespace ElraTia.TwitchChatSpawner
         {
             var harmony = new Harmony("ElraTia.TwitchChatSpawner");
             harmony.PatchAll(Assembly.GetExecutingAssembly());
+            gameObject.AddComponent<talroZa.ChatWatcher>().LoadDefinition(Path.Combine(BasePath, "ChatSpawner.txt"));
         }
     }
 }

@@ -1,10 +1,5 @@
 using UnityEngine;
 using FistVR;
-using UnityEngine.Networking;
-using IODiskFilesystem;
-using UnityEngine.Audio;
-using MeatKit;
-using Valve.VR.Extras;
 using HarmonyLib;
 
 namespace talroZa
