@@ -8,7 +8,7 @@ public class ChatSpawner
         .Select(line => line.Split([':', ','], StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
         .Where(names => names.Length > 0).ToList();
 
-    private string Name(int sosig, int name) => sosigs.ElementAtOrDefault(sosig)?.ElementAtOrDefault(name) ?? "None";
+    private string Name(int sosig, int index) => sosigs.ElementAtOrDefault(sosig)?.ElementAtOrDefault(index) ?? "None";
     private int OutfitCount(int sosig) => sosigs.ElementAtOrDefault(sosig)?.Length - 1 ?? 0;
 
     public string GetFriendlyTemplateName() => Name(0, 0);
