@@ -61,7 +61,7 @@ public class ChatWatcher : MonoBehaviour
 
     private void Apply(bool friendlies, string outfit)
     {
-        var sosigs = FindObjectsOfType<Sosig>().Where(sosig => sosig.IFF == 0 == friendlies).ToList();
+        var sosigs = FindObjectsOfType<Sosig>().Where(sosig => (sosig.IFF == 0) == friendlies).ToList();
         sosigs.ForEach(sosig => sosig.Armor = Outfit(outfit));
         Refresh($"Armor put on {sosigs.Count} sosigs");
     }
